@@ -17,7 +17,7 @@ public class reverse_forward_character : MonoBehaviour {
 	/// </summary>
 	int temp_Chac;
 	/// <summary>
-	/// Counter for the bike view. The bike handlers branch on it before changing it, so values 1 to
+	/// Counter for the bike view. The bike handlers change it before branching on it, so values 1 to
 	/// 6 show Bikers[0] to Bikers[5].
 	/// </summary>
 	int temp_bike;
@@ -544,9 +544,9 @@ public class reverse_forward_character : MonoBehaviour {
 	public void Reverse_cha ()
 	{
 
-		// Reverse_cha draws the view for the current index and decreases the counter afterwards.
-		// The character shown is the one the counter held when the button was pressed. For
-		// example, pressing reverse at temp_Chac 3 shows character 3 and leaves the counter at 2.
+		// The counter goes down before the branch, as Forward_cha counts up first, so temp_Chac
+		// stays the index on screen. For example, pressing reverse at temp_Chac 3 shows character 2.
+		temp_Chac--;
 		if(temp_Chac == 0)
 		{
 			LockBtn[0].SetActive (false );
@@ -566,7 +566,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 			PlayerPrefs.SetInt("character",0);
 			// At index 0 the reverse button is hidden, which is the only thing that keeps the
-			// counter from going far below zero.
+			// counter from going below zero.
 			Reverse_Btn_charac.SetActive (false);
 			Characters [0].SetActive (true);
 			Characters [1].SetActive (false);
@@ -933,9 +933,6 @@ public class reverse_forward_character : MonoBehaviour {
 			Characters [6].SetActive (false);
 			Characters [7].SetActive (true);
 		}
-		// The decrement happens after the view update, unlike Forward_cha, which increments first.
-		// The two buttons therefore read the counter at different moments.
-		temp_Chac--;
 
 	}
 
@@ -989,6 +986,8 @@ public class reverse_forward_character : MonoBehaviour {
 	// Functio to Forward Bike Panels 
 	public void Forward_bike ()
 	{
+		// The count only ever moves by one, so it passes through every branch in order.
+		temp_bike++;
 		
 		
 		
@@ -1069,8 +1068,6 @@ public class reverse_forward_character : MonoBehaviour {
 			Bikers [5].SetActive (true);
 
 		}
-		// The count only ever moves by one, so it passes through every branch in order.
-		temp_bike++;
 		
 		
 		
@@ -1081,12 +1078,13 @@ public class reverse_forward_character : MonoBehaviour {
 	{
 		
 		
-		// Has the same branches as Forward_bike and also acts before changing the count. Reverse
-		// at count n shows Bikers[n-1] and then leaves the count at n-1.
+		// Has the same branches as Forward_bike and also changes the count first. Reverse at count n
+		// leaves the count at n-1 and shows Bikers[n-2].
+		temp_bike--;
 		if (temp_bike == 1) 
 		{
 			Bikeswatchvedio.SetActive (false);
-			// Hiding the reverse button at the first bike keeps the count from going below 0
+			// Hiding the reverse button at the first bike keeps the count from going below 1
 			// through the button.
 			Reverse_BtnBike.SetActive (false);
 			Bikers [0].SetActive (true);
@@ -1155,8 +1153,6 @@ public class reverse_forward_character : MonoBehaviour {
 			Bikers [5].SetActive (true);
 			
 		}
-		// The decrement comes after the view update, matching the order used in Reverse_cha.
-		temp_bike--;
 		
 		
 		

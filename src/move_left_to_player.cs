@@ -27,7 +27,7 @@ public class move_left_to_player : MonoBehaviour {
 
 	void Update () 
 	{
-        if(play_clipofdeath.player_power == 0)
+        if(play_clipofdeath.player_power <= 0)
         {
             Invoke("Missio_Fail", 0f);
         }

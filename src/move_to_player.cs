@@ -28,9 +28,7 @@ public class move_to_player : MonoBehaviour {
     void Update()
     {
         Debug.Log("E_Power" + Enemy_power);
-        // Exact equality: player_power only equals 0 if its steps of 10 land on it, e.g. starting
-        // at 100.
-        if (play_clipofdeath.player_power == 0)
+        if (play_clipofdeath.player_power <= 0)
         {
             Invoke("Missio_Fail", 0);
         }

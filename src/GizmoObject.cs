@@ -12,8 +12,8 @@ public class GizmoObject : MonoBehaviour {
         Vector3 vectorTransform = transform.TransformDirection(Vector3.forward) / 2;
         Gizmos.DrawRay(transform.position, vectorTransform);
 
-        // Matrix and cube size both scale by GSize, so GSize 2 draws a 4-unit cube.
-        Matrix4x4 rotationMatrix = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one * GSize);
+        // The matrix keeps position and rotation at scale one, so the cube is GSize units.
+        Matrix4x4 rotationMatrix = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one);
         Gizmos.matrix = rotationMatrix;
         Gizmos.DrawCube(Vector3.zero, Vector3.one * GSize);
     }

@@ -27,6 +27,7 @@ public class Host : IDisposable
 		Admob ads = Admob.Instance ();
 		ads.bannerEventHandler = null;
 		ads.interstitialEventHandler = null;
+		// Uses up an interstitial that an earlier test left ready.
 		ads.showInterstitial ();
 		Console.SetOut (printed);
 	}

@@ -12,7 +12,10 @@ public class power_up : MonoBehaviour {
 		if(col.transform.tag == "Player")
 		{
             play_clipofdeath.player_power += 20;
-            // Destroying the pickup limits it to one heal. The enemy clamp caps health at 100.
+            // Health is capped at 100 here as well, as not every run has the left enemy's clamp.
+            if (play_clipofdeath.player_power > 100)
+                play_clipofdeath.player_power = 100;
+            // Destroying the pickup limits it to one heal.
             Destroy(transform.gameObject);
 
 		}

@@ -10,7 +10,7 @@ public class Main_Menu_Script : MonoBehaviour {
 	public GameObject Main_Cam;
 	public GameObject temp_cam;
 	
-	private int lefttime;
+	private int coin_total;
 	private float timer;
 	public Text Score;
 	private bool show;
@@ -34,10 +34,10 @@ public class Main_Menu_Script : MonoBehaviour {
 		system.SetActive(false);
 		Time.timeScale = 1;
 		// A missing key reads 0, so the count-up ends on the first frame.
-		lefttime = PlayerPrefs.GetInt("coin");
+		coin_total = PlayerPrefs.GetInt("coin");
 		show = true;
 		
-		Debug.Log(lefttime);
+		Debug.Log(coin_total);
 		timer = 0;
 		// Buttons needs at least five entries; they stay hidden until the Startup chain reveals
 		// them.
@@ -115,24 +115,24 @@ public class Main_Menu_Script : MonoBehaviour {
 	void Startup()
 	{
 		Buttons[0].SetActive(true);
-		Invoke("ND",0.1f);
+		Invoke("Show_Second_Button",0.1f);
 	}
-	void ND()
+	void Show_Second_Button()
 	{
 		Buttons[1].SetActive(true);
-		Invoke("RD",0.1f);
+		Invoke("Show_Third_Button",0.1f);
 	}
-	void RD()
+	void Show_Third_Button()
 	{
 		Buttons[2].SetActive(true);
-		Invoke("RTH",0.1f);
+		Invoke("Show_Fourth_Button",0.1f);
 	}
-	void RTH()
+	void Show_Fourth_Button()
 	{
 		Buttons[3].SetActive(true);
-		Invoke("TH",0.1f);
+		Invoke("Show_Fifth_Button",0.1f);
 	}
-	void TH()
+	void Show_Fifth_Button()
 	{
 		Buttons[4].SetActive(true);
 	}
@@ -176,7 +176,7 @@ public class Main_Menu_Script : MonoBehaviour {
 
 		if(show)
 		{
-			if (timer < lefttime)
+			if (timer < coin_total)
 			{
 				// Counts 15 per second, so 300 coins take 20 seconds to reach.
 				timer += (Time.deltaTime * 15);
@@ -196,7 +196,7 @@ public class Main_Menu_Script : MonoBehaviour {
 		}
 		// This check runs every frame, so system and the animator turn on once the total is
 		// reached.
-		if (timer >= lefttime)
+		if (timer >= coin_total)
 		{
 			Score.GetComponent<Animator>().enabled = true;
 			system.SetActive(true);

@@ -15,12 +15,12 @@ public class reverse_forward_character : MonoBehaviour {
 	/// Index of the character on screen, from 0 to 7. Forward_cha and Reverse_cha test it against
 	/// fixed values, so it has to stay in step with the Characters array.
 	/// </summary>
-	int temp_Chac;
+	int character_index;
 	/// <summary>
 	/// Counter for the bike view. The bike handlers change it before branching on it, so values 1 to
 	/// 6 show Bikers[0] to Bikers[5].
 	/// </summary>
-	int temp_bike;
+	int bike_counter;
 	public GameObject Forward_Btn_ChrC;
 	public GameObject Reverse_Btn_charac;
 	public GameObject character_Panel;
@@ -47,8 +47,8 @@ public class reverse_forward_character : MonoBehaviour {
 		firstCharc.SetActive (true);
 		firstbike.SetActive (false);
 
-		temp_Chac = 0;
-		temp_bike = 0;
+		character_index = 0;
+		bike_counter = 0;
 		Reverse_BtnBike.SetActive (false);
 		character_Panel.SetActive (true);
 		biker_Panel.SetActive (false);
@@ -71,7 +71,7 @@ public class reverse_forward_character : MonoBehaviour {
 		
 		// Runs every frame, so the firstCharc placeholder stays hidden for as long as the last
 		// character is on screen, even if another handler turned it back on.
-		if (temp_Chac == 7) {
+		if (character_index == 7) {
 			firstCharc.SetActive(false);
 		}
 
@@ -145,14 +145,14 @@ public class reverse_forward_character : MonoBehaviour {
 	public void Forward_cha ()
 	{
 		// The counter goes up before the branch, so the branch that runs is the one for the new
-		// index. For example, pressing forward on character 2 runs the temp_Chac == 3 block.
-		temp_Chac++;
+		// index. For example, pressing forward on character 2 runs the character_index == 3 block.
+		character_index++;
 		
 		// Each branch sets the full state for one index. That means all lock and video buttons,
 		// the saved "character" value, and exactly one active entry in Characters. Any change must
 		// keep every branch complete, because nothing clears state left over from the branch that
 		// ran before.
-		if (temp_Chac == 0) 
+		if (character_index == 0) 
 		{
 			LockBtn[0].SetActive (false );
 			WatchvedioBtn [0].SetActive (false);
@@ -183,7 +183,7 @@ public class reverse_forward_character : MonoBehaviour {
 			Characters [7].SetActive (false);
 		}
 
-		else if (temp_Chac == 1) 
+		else if (character_index == 1) 
 		{
 			// The shared lock overlay is turned on here, and it stays on through later forward
 			// steps. Only Characters_Panels turns it off again.
@@ -240,7 +240,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		}
 
-		else if (temp_Chac == 2) 
+		else if (character_index == 2) 
 		{
 			if(PlayerPrefs.GetInt("lockthird")==0)
 			{
@@ -289,7 +289,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		}
 
-		else if (temp_Chac == 3) 
+		else if (character_index == 3) 
 		{
 			if(PlayerPrefs.GetInt("lockfour")==0)
 			{
@@ -337,7 +337,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		}
 
-		else if (temp_Chac == 4) 
+		else if (character_index == 4) 
 		{
 			if(PlayerPrefs.GetInt("lockfive")==0)
 			{
@@ -386,7 +386,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		}
 
-		else if (temp_Chac == 5) 
+		else if (character_index == 5) 
 		{
 			if(PlayerPrefs.GetInt("locksix")==0)
 			{
@@ -434,7 +434,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		}
 
-		else if (temp_Chac == 6) 
+		else if (character_index == 6) 
 			{
 			if(PlayerPrefs.GetInt("lockseven")==0)
 			{
@@ -485,7 +485,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 
-		else if (temp_Chac == 7) 
+		else if (character_index == 7) 
 		{	
 			if(PlayerPrefs.GetInt("lockeight")==0)
 			{
@@ -544,10 +544,10 @@ public class reverse_forward_character : MonoBehaviour {
 	public void Reverse_cha ()
 	{
 
-		// The counter goes down before the branch, as Forward_cha counts up first, so temp_Chac
-		// stays the index on screen. For example, pressing reverse at temp_Chac 3 shows character 2.
-		temp_Chac--;
-		if(temp_Chac == 0)
+		// The counter goes down before the branch, as Forward_cha counts up first, so character_index
+		// stays the index on screen. For example, pressing reverse at character_index 3 shows character 2.
+		character_index--;
+		if(character_index == 0)
 		{
 			LockBtn[0].SetActive (false );
 			WatchvedioBtn [0].SetActive (false);
@@ -578,7 +578,7 @@ public class reverse_forward_character : MonoBehaviour {
 			Characters [7].SetActive (false);
 		}
 
-		else if (temp_Chac == 1) 
+		else if (character_index == 1) 
 		{ 	
 			// The reverse branches turn on the lock overlay only when the character is locked. The
 			// forward path turns it on once, at index 1.
@@ -631,7 +631,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		}
 		
-		else if (temp_Chac == 2) 
+		else if (character_index == 2) 
 		{
 			if (PlayerPrefs.GetInt ("lockthird") == 0) 
 			{
@@ -682,7 +682,7 @@ public class reverse_forward_character : MonoBehaviour {
 		
 		}
 		
-		else if (temp_Chac == 3) 
+		else if (character_index == 3) 
 		{
 			if (PlayerPrefs.GetInt ("lockfour") == 0) 
 			{
@@ -732,7 +732,7 @@ public class reverse_forward_character : MonoBehaviour {
 		
 		}
 		
-		else if (temp_Chac == 4) 
+		else if (character_index == 4) 
 		{
 			if (PlayerPrefs.GetInt ("lockfive") == 0) 
 			{
@@ -782,7 +782,7 @@ public class reverse_forward_character : MonoBehaviour {
 		
 		}
 		
-		else if (temp_Chac == 5) 
+		else if (character_index == 5) 
 		{
 			if (PlayerPrefs.GetInt ("locksix") == 0) 
 			{
@@ -832,7 +832,7 @@ public class reverse_forward_character : MonoBehaviour {
 		
 		}
 		
-		else if (temp_Chac == 6) 
+		else if (character_index == 6) 
 		{
 			if (PlayerPrefs.GetInt ("lockseven") == 0)
 			{
@@ -882,7 +882,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_Chac == 7) 
+		else if (character_index == 7) 
 		{
 			// The placeholder is hidden before the lock check, so it stays off whichever lock
 			// state applies.
@@ -967,13 +967,13 @@ public class reverse_forward_character : MonoBehaviour {
 		locks.SetActive (false);
 		// The placeholder comes back only when the character index is 0. This matches Start, where
 		// it stands in for the first character.
-		if (temp_Chac == 0) {
+		if (character_index == 0) {
 			firstCharc.SetActive (true);
 		}
 		firstbike.SetActive (false);
 		biker_Panel.SetActive (false);
 		// All six bikes are hidden here so the bike panel does not show one when reopened.
-		// temp_bike is left unchanged.
+		// bike_counter is left unchanged.
 		Bikers [0].SetActive (false);
 		Bikers [1].SetActive (false);
 		Bikers [2].SetActive (false);
@@ -987,12 +987,12 @@ public class reverse_forward_character : MonoBehaviour {
 	public void Forward_bike ()
 	{
 		// The count only ever moves by one, so it passes through every branch in order.
-		temp_bike++;
+		bike_counter++;
 		
 		
 		
 		// Count 1 is the first bike. The reverse button and the video button are hidden here.
-		if (temp_bike == 1) 
+		if (bike_counter == 1) 
 		{
 			Bikeswatchvedio.SetActive (false);
 			Reverse_BtnBike.SetActive (false);
@@ -1004,7 +1004,7 @@ public class reverse_forward_character : MonoBehaviour {
 			Bikers [5].SetActive (false);
 		}
 		
-		else if (temp_bike == 2) 
+		else if (bike_counter == 2) 
 		{
 			// From the second bike on, both arrows and the video button are on. The video button
 			// then stays on for higher counts, because nothing after this turns it off.
@@ -1020,7 +1020,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_bike == 3) 
+		else if (bike_counter == 3) 
 		{
 			Bikers [0].SetActive (false);
 			Bikers [1].SetActive (false);
@@ -1031,7 +1031,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_bike == 4) 
+		else if (bike_counter == 4) 
 		{
 			Bikers [0].SetActive (false);
 			Bikers [1].SetActive (false);
@@ -1042,7 +1042,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_bike == 5) 
+		else if (bike_counter == 5) 
 		{
 			Forward_BtnBike.SetActive (true);
 			Bikers [0].SetActive (false);
@@ -1055,7 +1055,7 @@ public class reverse_forward_character : MonoBehaviour {
 
 		// This is a separate if, not an else-if. It is reached only when none of the earlier
 		// branches matched, so the result is the same as an else-if.
-		if (temp_bike == 6) 
+		if (bike_counter == 6) 
 		{
 			// At count 6 the last bike is shown and the forward button is hidden, so the count
 			// cannot climb further through the button.
@@ -1080,8 +1080,8 @@ public class reverse_forward_character : MonoBehaviour {
 		
 		// Has the same branches as Forward_bike and also changes the count first. Reverse at count n
 		// leaves the count at n-1 and shows Bikers[n-2].
-		temp_bike--;
-		if (temp_bike == 1) 
+		bike_counter--;
+		if (bike_counter == 1) 
 		{
 			Bikeswatchvedio.SetActive (false);
 			// Hiding the reverse button at the first bike keeps the count from going below 1
@@ -1095,7 +1095,7 @@ public class reverse_forward_character : MonoBehaviour {
 			Bikers [5].SetActive (false);
 		}
 		
-		else if (temp_bike == 2) 
+		else if (bike_counter == 2) 
 		{
 			Bikeswatchvedio.SetActive (true);
 			Reverse_BtnBike.SetActive (true);
@@ -1109,7 +1109,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_bike == 3) 
+		else if (bike_counter == 3) 
 		{
 			Bikers [0].SetActive (false);
 			Bikers [1].SetActive (false);
@@ -1120,7 +1120,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_bike == 4) 
+		else if (bike_counter == 4) 
 		{
 			Bikers [0].SetActive (false);
 			Bikers [1].SetActive (false);
@@ -1131,7 +1131,7 @@ public class reverse_forward_character : MonoBehaviour {
 			
 		}
 		
-		else if (temp_bike == 5) 
+		else if (bike_counter == 5) 
 		{
 			Forward_BtnBike.SetActive (true);
 			Bikers [0].SetActive (false);
@@ -1142,7 +1142,7 @@ public class reverse_forward_character : MonoBehaviour {
 			Bikers [5].SetActive (false);
 		}
 
-		if (temp_bike == 6) 
+		if (bike_counter == 6) 
 		{
 			Forward_BtnBike.SetActive (false);
 			Bikers [0].SetActive (false);

@@ -7,7 +7,7 @@ public class move_to_coins_system : MonoBehaviour {
 
 	void Start ()
 	{
-        Invoke("movment_left", 9f);
+        Invoke("movement_left", 9f);
         Invoke("Off_Coins_All", 20);
     }
 	
@@ -22,27 +22,27 @@ public class move_to_coins_system : MonoBehaviour {
     /// The offsets from the start are -3, then +9, then +2, so each 27 s cycle shifts the path 2
     /// units. Translate works in local space.
     /// </summary>
-    void movment_left()
+    void movement_left()
     {
         transform.Translate(-3,0,0);
-        Invoke("moment_right", 9f);
+        Invoke("movement_right", 9f);
     }
 
-    void moment_right()
+    void movement_right()
     {
         transform.Translate(12, 0, 0);
-        Invoke("moment_center", 9f);
+        Invoke("movement_center", 9f);
     }
 
-    void moment_center()
+    void movement_center()
     {
         transform.Translate(-7, 0, 0);
-        Invoke("movment_left", 9f);
+        Invoke("movement_left", 9f);
     }
 
     void Off_Coins_All()
     {
-        GameObject takeDest = GameObject.FindWithTag("coins");
+        GameObject.FindWithTag("coins");
         Invoke("Off_Coins_All", 10f);
         Debug.Log("Destroy all coins");
     }

@@ -15,16 +15,16 @@ public class play_clipofdeath : MonoBehaviour {
 	void Start ()
 	{
 		ready_Go [0].SetActive (true);
-		Invoke ("R_g", 1f);
+		Invoke ("Show_GO", 1f);
 
         // The static value outlives the scene, so it must be reset here.
         player_power = 100;
-        Invoke("X_one", 0f);
+        Invoke("Stage_one", 0f);
         
     }
 
 
-    void R_g()
+    void Show_GO()
 	{
 		ready_Go [0].SetActive (false);
 		ready_Go [1].SetActive (true);
@@ -36,7 +36,7 @@ public class play_clipofdeath : MonoBehaviour {
 		ready_Go [1].SetActive (false);
 	}
 
-	void X_one()
+	void Stage_one()
 	{
         PlayerPrefs.SetInt("Resume", 1);
         texts [0].SetActive (true);
@@ -46,10 +46,10 @@ public class play_clipofdeath : MonoBehaviour {
 		Time.timeScale = 1.2f;
 		// Invoke delays use scaled time. 172 s at scale 1.2 is about 143 real seconds, 158 at 1.4
 		// about 113, and 154 at 1.6 about 96.
-		Invoke("X_two", 172f);
+		Invoke("Stage_two", 172f);
 	}
 		
-	void X_two()
+	void Stage_two()
 	{
         PlayerPrefs.SetInt("Resume", 2);
         // Particles are never turned off, so each stage adds to the last.
@@ -58,10 +58,10 @@ public class play_clipofdeath : MonoBehaviour {
 		texts [1].SetActive (true);
 		texts [2].SetActive (false);
 		texts [3].SetActive (false);
-        Invoke("X_three", 158f);
+        Invoke("Stage_three", 158f);
 		Time.timeScale = 1.4f;
 	}
-	void X_three()
+	void Stage_three()
 	{
         PlayerPrefs.SetInt("Resume", 3);
         Particles [1].SetActive (true);
@@ -70,10 +70,10 @@ public class play_clipofdeath : MonoBehaviour {
 		texts [2].SetActive (true);
 		texts [3].SetActive (false);
 		Time.timeScale = 1.6f;
-        Invoke("X_four", 154f);
+        Invoke("Stage_four", 154f);
     }
 
-	void X_four()
+	void Stage_four()
 	{
         PlayerPrefs.SetInt("Resume", 4);
         Particles [2].SetActive (true);
